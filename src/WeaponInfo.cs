@@ -1,0 +1,4 @@
+public class WeaponInfo
+{
+	public static bool Up, Down;
+}
