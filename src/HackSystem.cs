@@ -36,7 +36,7 @@ public class HackSystem : MonoBehaviour
 				// The panel stays up for 2 seconds, then this component destroys itself.
 				Invoke("Disable_Obj_Panel", 2);
 				gameObject.tag = "Untagged";
-				SystemHacked = false;
+				SystemHacked = true;
 			}
 		}
 	}

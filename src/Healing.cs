@@ -21,7 +21,7 @@ public class Healing : MonoBehaviour {
 				transform.parent.GetChild(0).GetComponent<InjuredHostage>().Healed();
 				ButtonController.Instance.PlantingBombBar.GetComponent<Image>().fillAmount=0;
 				ButtonController.Instance.PlantingBombBar.gameObject.SetActive(false);
-				Healed =  false;
+				Healed =  true;
                 // Disabling the collider after completion ends contact with this healing point.
                 transform.GetComponent<BoxCollider>().enabled = false;
 			}

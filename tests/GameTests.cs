@@ -157,6 +157,18 @@ public class GameTests
     }
 
     [Fact]
+    public void HoldingWellPastFullCompletesOnceAndKeepsTheBarHidden()
+    {
+        Load("Level2");
+        PlayerLoop.Run(5, Scenes.HackPoint.GetComponent<HackSystem>().Hacking);
+        Assert.False(Scenes.Bar.activeSelf);
+        Assert.Equal(0, Fill);
+
+        PlayerLoop.Run(5, Scenes.HealingPoint.GetComponent<Healing>().HealingProcess);
+        Assert.False(Scenes.Bar.activeSelf);
+    }
+
+    [Fact]
     public void HostPlaysTypedCommands()
     {
         Load("WeaponSelection");
