@@ -315,10 +315,9 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
             {
                 LockText.gameObject.SetActive(false);
                 CarSelectedIndex = 1;
-                // WeaponNActive already sets the lock label. The check below runs after it, so its
-                // result is what stays on screen.
+                // WeaponNActive already sets the lock label. The check below applies the same rule.
                 Weapon2Active();
-                if (PlayerPrefs.GetInt("Level3Completed") != 1)
+                if (PlayerPrefs.GetInt("Level2Completed") != 1)
                 {
 
                     LockText.gameObject.SetActive(true);
@@ -337,7 +336,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
                 CarSelectedIndex = 2;
                 Weapon3Active();
 
-                if (PlayerPrefs.GetInt("Level6Completed") != 1)
+                if (PlayerPrefs.GetInt("Level4Completed") != 1)
                 {
 
                     LockText.gameObject.SetActive(true);
@@ -355,7 +354,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
                 LockText.gameObject.SetActive(false);
                 CarSelectedIndex = 3;
                 Weapon4Active();
-                if (PlayerPrefs.GetInt("Level7Completed") != 1)
+                if (PlayerPrefs.GetInt("Level6Completed") != 1)
                 {
 
                     LockText.gameObject.SetActive(true);
@@ -373,7 +372,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
                 LockText.gameObject.SetActive(false);
                 CarSelectedIndex = 4;
                 Weapon5Active();
-                if (PlayerPrefs.GetInt("Level11Completed") != 1)
+                if (PlayerPrefs.GetInt("Level8Completed") != 1)
                 {
 
                     LockText.gameObject.SetActive(true);
@@ -391,11 +390,11 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
                 LockText.gameObject.SetActive(false);
                 CarSelectedIndex = 5;
                 Weapon6Active();
-                if (PlayerPrefs.GetInt("Level13Completed") != 1)
+                if (PlayerPrefs.GetInt("Level11Completed") != 1)
                 {
 
                     LockText.gameObject.SetActive(true);
-                    LockText.GetComponent<Text>().text = "UNLOCK AT LEVEL 11";
+                    LockText.GetComponent<Text>().text = "UNLOCK AT LEVEL 12";
 
                 }
                 else
@@ -409,11 +408,11 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
                 LockText.gameObject.SetActive(false);
                 CarSelectedIndex = 6;
                 Weapon7Active();
-                if (PlayerPrefs.GetInt("Level14Completed") != 1)
+                if (PlayerPrefs.GetInt("Level13Completed") != 1)
                 {
 
                     LockText.gameObject.SetActive(true);
-                    LockText.GetComponent<Text>().text = "UNLOCK AT LEVEL 12";
+                    LockText.GetComponent<Text>().text = "UNLOCK AT LEVEL 14";
 
                 }
                 else
@@ -454,7 +453,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
                 {
 
                     LockText.gameObject.SetActive(true);
-                    LockText.GetComponent<Text>().text = "UNLOCK AT LEVEL 3";
+                    LockText.GetComponent<Text>().text = "UNLOCK AT LEVEL 4";
 
                 }
                 else
@@ -474,7 +473,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
 
                     LockText.gameObject.SetActive(true);
 
-                    LockText.GetComponent<Text>().text = "UNLOCK AT LEVEL 5";
+                    LockText.GetComponent<Text>().text = "UNLOCK AT LEVEL 7";
 
                 }
                 else
@@ -488,12 +487,12 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
                 LockText.gameObject.SetActive(false);
                 CarSelectedIndex = 3;
                 SWeapon4Active();
-                if (PlayerPrefs.GetInt("Level7Completed") != 1)
+                if (PlayerPrefs.GetInt("Level9Completed") != 1)
                 {
 
                     LockText.gameObject.SetActive(true);
 
-                    LockText.GetComponent<Text>().text = "UNLOCK AT LEVEL 7";
+                    LockText.GetComponent<Text>().text = "UNLOCK AT LEVEL 10";
 
                 }
                 else
@@ -506,7 +505,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
 
     /// <summary>
     /// Moves to the previous weapon and wraps at the start. On the primary panel 0 goes to 6, and
-    /// on the secondary panel 0 goes to 3. Unlike NextButton, the lock label here comes only from
+    /// on the secondary panel 0 goes to 3. As in NextButton, the lock label comes from
     /// the WeaponNActive methods.
     /// </summary>
     public void PreviousButton()

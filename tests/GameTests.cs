@@ -57,6 +57,30 @@ public class GameTests
     }
 
     [Fact]
+    public void NextAndPreviousOntoTheSameWeaponShowTheSameLabel()
+    {
+        Load("WeaponSelection", 2);
+        void Compare(Button_Which_Show_Weapon_OneByOne panel)
+        {
+            int count = panel.Weapon.Length;
+            for (int k = 0; k < count; k++)
+            {
+                Button_Which_Show_Weapon_OneByOne.CounterForWeapon = (k + count - 1) % count;
+                panel.NextButton();
+                string next = Lock;
+                Button_Which_Show_Weapon_OneByOne.CounterForWeapon = (k + 1) % count;
+                panel.PreviousButton();
+                Assert.Equal(next, Lock);
+            }
+        }
+        Compare(Scenes.Primary);
+        Scenes.Primary.Weapon1Active();
+        Scenes.Primary.SecondaryWeaponActive();
+        PlayerLoop.Run(0);
+        Compare(Scenes.Secondary);
+    }
+
+    [Fact]
     public void ConfirmingThePrimarySavesItAndOpensTheSecondaryOnItsBestWeapon()
     {
         Load("WeaponSelection", 2, 6);
