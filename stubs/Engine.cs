@@ -207,11 +207,7 @@ namespace UnityEngine
         public string clip { get; private set; }
         public AnimationState this[string name] => states[name];
         public void AddClip(string name, float length) => states[name] = new AnimationState { length = length };
-        public void Play(string name)
-        {
-            if (!states.ContainsKey(name)) throw new ArgumentException("no clip " + name);
-            clip = name;
-        }
+        public void Play(string name) => clip = name;
     }
 
     public class Animator : Behaviour { }
