@@ -13,10 +13,13 @@ public class InjuredHostage : MonoBehaviour {
 	// Update is called once per frame
 	void Update ()
 	{
+		// The G key heals at once, skipping the healing point: a shortcut for trying levels in the editor.
+#if UNITY_EDITOR
 		if (Input.GetKeyDown(KeyCode.G))
 		{
 			Healed();
 		}
+#endif
 	}
 	public void Healed()
 	{

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -59,7 +60,6 @@ public class GameTests
     [Fact]
     public void NextAndPreviousOntoTheSameWeaponShowTheSameLabel()
     {
-        Load("WeaponSelection", 2);
         void Compare(Button_Which_Show_Weapon_OneByOne panel)
         {
             int count = panel.Weapon.Length;
@@ -73,11 +73,15 @@ public class GameTests
                 Assert.Equal(next, Lock);
             }
         }
-        Compare(Scenes.Primary);
-        Scenes.Primary.Weapon1Active();
-        Scenes.Primary.SecondaryWeaponActive();
-        PlayerLoop.Run(0);
-        Compare(Scenes.Secondary);
+        for (int levels = 0; levels <= Scenes.LastLevel; levels++)
+        {
+            Load("WeaponSelection", Enumerable.Range(1, levels).ToArray());
+            Compare(Scenes.Primary);
+            Scenes.Primary.Weapon1Active();
+            Scenes.Primary.SecondaryWeaponActive();
+            PlayerLoop.Run(0);
+            Compare(Scenes.Secondary);
+        }
     }
 
     [Fact]
@@ -144,8 +148,11 @@ public class GameTests
         Load("Level2");
         Scenes.Group.SetActive(true);
         PlayerLoop.Run(0);
-        PlayerLoop.Run(2, Scenes.HealingPoint.GetComponent<Healing>().HealingProcess);
         Animation anim = Scenes.Hostage.GetComponent<Animation>();
+        Input.Press(KeyCode.G);
+        PlayerLoop.Run(0);
+        Assert.Equal("mixamo.com", anim.clip);
+        PlayerLoop.Run(2, Scenes.HealingPoint.GetComponent<Healing>().HealingProcess);
         Assert.Equal("Lying Down", anim.clip);
         Assert.Equal(-1, anim["Lying Down"].speed);
         Assert.False(Scenes.HealingPoint.GetComponent<BoxCollider>().enabled);
