@@ -646,13 +646,11 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
         {
             if (i == 0)
             {
-                Color col = Color.green;
-                ButtonWeaponObj[i].GetComponent<Image>().color = col;
+                ButtonWeaponObj[i].GetComponent<Image>().color = Color.green;
             }
             else
             {
-                Color col = Color.white;
-                ButtonWeaponObj[i].GetComponent<Image>().color = col;
+                ButtonWeaponObj[i].GetComponent<Image>().color = Color.white;
             }
 
 
@@ -687,13 +685,11 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
         {
             if (i == 1)
             {
-                Color col = Color.green;
-                ButtonWeaponObj[i].GetComponent<Image>().color = col;
+                ButtonWeaponObj[i].GetComponent<Image>().color = Color.green;
             }
             else
             {
-                Color col = Color.white;
-                ButtonWeaponObj[i].GetComponent<Image>().color = col;
+                ButtonWeaponObj[i].GetComponent<Image>().color = Color.white;
             }
 
 
@@ -735,13 +731,11 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
         {
             if (i == 2)
             {
-                Color col = Color.green;
-                ButtonWeaponObj[i].GetComponent<Image>().color = col;
+                ButtonWeaponObj[i].GetComponent<Image>().color = Color.green;
             }
             else
             {
-                Color col = Color.white;
-                ButtonWeaponObj[i].GetComponent<Image>().color = col;
+                ButtonWeaponObj[i].GetComponent<Image>().color = Color.white;
             }
 
 
@@ -782,13 +776,11 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
         {
             if (i == 3)
             {
-                Color col = Color.green;
-                ButtonWeaponObj[i].GetComponent<Image>().color = col;
+                ButtonWeaponObj[i].GetComponent<Image>().color = Color.green;
             }
             else
             {
-                Color col = Color.white;
-                ButtonWeaponObj[i].GetComponent<Image>().color = col;
+                ButtonWeaponObj[i].GetComponent<Image>().color = Color.white;
             }
 
 
@@ -829,13 +821,11 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
         {
             if (i == 4)
             {
-                Color col = Color.green;
-                ButtonWeaponObj[i].GetComponent<Image>().color = col;
+                ButtonWeaponObj[i].GetComponent<Image>().color = Color.green;
             }
             else
             {
-                Color col = Color.white;
-                ButtonWeaponObj[i].GetComponent<Image>().color = col;
+                ButtonWeaponObj[i].GetComponent<Image>().color = Color.white;
             }
 
 
@@ -876,13 +866,11 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
         {
             if (i == 5)
             {
-                Color col = Color.green;
-                ButtonWeaponObj[i].GetComponent<Image>().color = col;
+                ButtonWeaponObj[i].GetComponent<Image>().color = Color.green;
             }
             else
             {
-                Color col = Color.white;
-                ButtonWeaponObj[i].GetComponent<Image>().color = col;
+                ButtonWeaponObj[i].GetComponent<Image>().color = Color.white;
             }
 
 
@@ -923,13 +911,11 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
         {
             if (i == 6)
             {
-                Color col = Color.green;
-                ButtonWeaponObj[i].GetComponent<Image>().color = col;
+                ButtonWeaponObj[i].GetComponent<Image>().color = Color.green;
             }
             else
             {
-                Color col = Color.white;
-                ButtonWeaponObj[i].GetComponent<Image>().color = col;
+                ButtonWeaponObj[i].GetComponent<Image>().color = Color.white;
             }
 
 
@@ -961,13 +947,11 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
         {
             if (i == 0)
             {
-                Color col = Color.green;
-                ButtonWeaponObj[i].GetComponent<Image>().color = col;
+                ButtonWeaponObj[i].GetComponent<Image>().color = Color.green;
             }
             else
             {
-                Color col = Color.white;
-                ButtonWeaponObj[i].GetComponent<Image>().color = col;
+                ButtonWeaponObj[i].GetComponent<Image>().color = Color.white;
             }
 
 
@@ -1007,13 +991,11 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
         {
             if (i == 1)
             {
-                Color col = Color.green;
-                ButtonWeaponObj[i].GetComponent<Image>().color = col;
+                ButtonWeaponObj[i].GetComponent<Image>().color = Color.green;
             }
             else
             {
-                Color col = Color.white;
-                ButtonWeaponObj[i].GetComponent<Image>().color = col;
+                ButtonWeaponObj[i].GetComponent<Image>().color = Color.white;
             }
 
 
@@ -1052,13 +1034,11 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
         {
             if (i == 2)
             {
-                Color col = Color.green;
-                ButtonWeaponObj[i].GetComponent<Image>().color = col;
+                ButtonWeaponObj[i].GetComponent<Image>().color = Color.green;
             }
             else
             {
-                Color col = Color.white;
-                ButtonWeaponObj[i].GetComponent<Image>().color = col;
+                ButtonWeaponObj[i].GetComponent<Image>().color = Color.white;
             }
 
 
@@ -1098,13 +1078,11 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
         {
             if (i == 3)
             {
-                Color col = Color.green;
-                ButtonWeaponObj[i].GetComponent<Image>().color = col;
+                ButtonWeaponObj[i].GetComponent<Image>().color = Color.green;
             }
             else
             {
-                Color col = Color.white;
-                ButtonWeaponObj[i].GetComponent<Image>().color = col;
+                ButtonWeaponObj[i].GetComponent<Image>().color = Color.white;
             }
 
 
