@@ -29,7 +29,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
     /// Always mirrors CounterForWeapon. Each WeaponNActive and SWeaponNActive sets it to the same
     /// zero-based index.
     /// </summary>
-    public static int CarSelectedIndex;
+    public static int SelectedWeaponIndex;
     public GameObject LockText, SecondaryWeapon;
     /// <summary>
     /// Static, so it is shared by every instance and the value survives loading a new scene. It is
@@ -67,7 +67,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
             if (PlayerPrefs.GetInt("Level13Completed") == 1)
             {
                 CounterForWeapon = 6;
-                CarSelectedIndex = 6;
+                SelectedWeaponIndex = 6;
                 Weapon7Active();
                 return;
 
@@ -75,7 +75,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
             if (PlayerPrefs.GetInt("Level11Completed") == 1)
             {
                 CounterForWeapon = 5;
-                CarSelectedIndex = 5;
+                SelectedWeaponIndex = 5;
                 Weapon6Active();
                 return;
 
@@ -83,7 +83,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
             if (PlayerPrefs.GetInt("Level8Completed") == 1)
             {
                 CounterForWeapon = 4;
-                CarSelectedIndex = 4;
+                SelectedWeaponIndex = 4;
                 Weapon5Active();
                 return;
 
@@ -93,7 +93,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
             if (PlayerPrefs.GetInt("Level6Completed") == 1)
             {
                 CounterForWeapon = 3;
-                CarSelectedIndex = 3;
+                SelectedWeaponIndex = 3;
                 Weapon4Active();
                 return;
 
@@ -102,7 +102,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
             if (PlayerPrefs.GetInt("Level4Completed") == 1)
             {
                 CounterForWeapon = 2;
-                CarSelectedIndex = 2;
+                SelectedWeaponIndex = 2;
                 Weapon3Active();
                 return;
             }
@@ -110,7 +110,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
             if (PlayerPrefs.GetInt("Level2Completed") == 1)
             {
                 CounterForWeapon = 1;
-                CarSelectedIndex = 1;
+                SelectedWeaponIndex = 1;
                 Weapon2Active();
                 return;
 
@@ -118,7 +118,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
             // Reached only when no level flag matched. In that case weapon 0 is shown.
             if (CounterForWeapon == 0)
             {
-                CarSelectedIndex = 0;
+                SelectedWeaponIndex = 0;
                 Weapon1Active();
             }
         }
@@ -129,7 +129,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
             if (PlayerPrefs.GetInt("Level9Completed") == 1)
             {
                 CounterForWeapon = 3;
-                CarSelectedIndex = 3;
+                SelectedWeaponIndex = 3;
                 SWeapon4Active();
                 return;
 
@@ -138,7 +138,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
             if (PlayerPrefs.GetInt("Level6Completed") == 1)
             {
                 CounterForWeapon = 2;
-                CarSelectedIndex = 2;
+                SelectedWeaponIndex = 2;
                 SWeapon3Active();
                 return;
             }
@@ -146,7 +146,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
             if (PlayerPrefs.GetInt("Level3Completed") == 1)
             {
                 CounterForWeapon = 1;
-                CarSelectedIndex = 1;
+                SelectedWeaponIndex = 1;
                 SWeapon2Active();
                 return;
 
@@ -154,7 +154,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
             // Fallback to the first secondary weapon when no secondary unlock flag is set.
             if (CounterForWeapon == 0)
             {
-                CarSelectedIndex = 0;
+                SelectedWeaponIndex = 0;
                 SWeapon1Active();
             }
         }
@@ -306,7 +306,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
             if (CounterForWeapon == 0)
             {
                 LockText.gameObject.SetActive(false);
-                CarSelectedIndex = 0;
+                SelectedWeaponIndex = 0;
                 Weapon1Active();
                 LockText.gameObject.SetActive(false);
             }
@@ -314,7 +314,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
             else if (CounterForWeapon == 1)
             {
                 LockText.gameObject.SetActive(false);
-                CarSelectedIndex = 1;
+                SelectedWeaponIndex = 1;
                 // WeaponNActive already sets the lock label. The check below applies the same rule.
                 Weapon2Active();
                 if (PlayerPrefs.GetInt("Level2Completed") != 1)
@@ -333,7 +333,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
             else if (CounterForWeapon == 2)
             {
                 LockText.gameObject.SetActive(false);
-                CarSelectedIndex = 2;
+                SelectedWeaponIndex = 2;
                 Weapon3Active();
 
                 if (PlayerPrefs.GetInt("Level4Completed") != 1)
@@ -352,7 +352,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
             else if (CounterForWeapon == 3)
             {
                 LockText.gameObject.SetActive(false);
-                CarSelectedIndex = 3;
+                SelectedWeaponIndex = 3;
                 Weapon4Active();
                 if (PlayerPrefs.GetInt("Level6Completed") != 1)
                 {
@@ -370,7 +370,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
             else if (CounterForWeapon == 4)
             {
                 LockText.gameObject.SetActive(false);
-                CarSelectedIndex = 4;
+                SelectedWeaponIndex = 4;
                 Weapon5Active();
                 if (PlayerPrefs.GetInt("Level8Completed") != 1)
                 {
@@ -388,7 +388,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
             else if (CounterForWeapon == 5)
             {
                 LockText.gameObject.SetActive(false);
-                CarSelectedIndex = 5;
+                SelectedWeaponIndex = 5;
                 Weapon6Active();
                 if (PlayerPrefs.GetInt("Level11Completed") != 1)
                 {
@@ -406,7 +406,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
             else if (CounterForWeapon == 6)
             {
                 LockText.gameObject.SetActive(false);
-                CarSelectedIndex = 6;
+                SelectedWeaponIndex = 6;
                 Weapon7Active();
                 if (PlayerPrefs.GetInt("Level13Completed") != 1)
                 {
@@ -439,7 +439,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
             if (CounterForWeapon == 0)
             {
                 LockText.gameObject.SetActive(false);
-                CarSelectedIndex = 0;
+                SelectedWeaponIndex = 0;
                 SWeapon1Active();
                 LockText.gameObject.SetActive(false);
             }
@@ -447,7 +447,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
             else if (CounterForWeapon == 1)
             {
                 LockText.gameObject.SetActive(false);
-                CarSelectedIndex = 1;
+                SelectedWeaponIndex = 1;
                 SWeapon2Active();
                 if (PlayerPrefs.GetInt("Level3Completed") != 1)
                 {
@@ -465,7 +465,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
             else if (CounterForWeapon == 2)
             {
                 LockText.gameObject.SetActive(false);
-                CarSelectedIndex = 2;
+                SelectedWeaponIndex = 2;
                 SWeapon3Active();
 
                 if (PlayerPrefs.GetInt("Level6Completed") != 1)
@@ -485,7 +485,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
             else if (CounterForWeapon == 3)
             {
                 LockText.gameObject.SetActive(false);
-                CarSelectedIndex = 3;
+                SelectedWeaponIndex = 3;
                 SWeapon4Active();
                 if (PlayerPrefs.GetInt("Level9Completed") != 1)
                 {
@@ -625,7 +625,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
     public void Weapon1Active()
     {
         LockText.gameObject.SetActive(false);
-        CarSelectedIndex = 0;
+        SelectedWeaponIndex = 0;
         // Every WeaponNActive plays the click sound, including the call from Start when the screen
         // opens.
         SoundEffectsHelper.Instance.ButtonClickSoundEffect();
@@ -663,7 +663,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
     public void Weapon2Active()
     {
         LockText.gameObject.SetActive(false);
-        CarSelectedIndex = 1;
+        SelectedWeaponIndex = 1;
         // The lock label is set first. The counter, highlight and preview follow, so the label
         // reflects the newly shown weapon.
         if (PlayerPrefs.GetInt("Level2Completed") != 1)
@@ -711,7 +711,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
     public void Weapon3Active()
     {
         
-        CarSelectedIndex = 2;
+        SelectedWeaponIndex = 2;
         if (PlayerPrefs.GetInt("Level4Completed") != 1)
         {
 
@@ -756,7 +756,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
     public void Weapon4Active()
     {
         LockText.gameObject.SetActive(false);
-        CarSelectedIndex = 3;
+        SelectedWeaponIndex = 3;
         if (PlayerPrefs.GetInt("Level6Completed") != 1)
         {
 
@@ -801,7 +801,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
     public void Weapon5Active()
     {
         LockText.gameObject.SetActive(false);
-        CarSelectedIndex = 4;
+        SelectedWeaponIndex = 4;
         if (PlayerPrefs.GetInt("Level8Completed") != 1)
         {
 
@@ -846,7 +846,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
     public void Weapon6Active()
     {
         LockText.gameObject.SetActive(false);
-        CarSelectedIndex = 5;
+        SelectedWeaponIndex = 5;
         if (PlayerPrefs.GetInt("Level11Completed") != 1)
         {
 
@@ -891,7 +891,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
     public void Weapon7Active()
     {
         LockText.gameObject.SetActive(false);
-        CarSelectedIndex = 6;
+        SelectedWeaponIndex = 6;
         if (PlayerPrefs.GetInt("Level13Completed") != 1)
         {
 
@@ -937,7 +937,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
     public void SWeapon1Active()
     {
         LockText.gameObject.SetActive(false);
-        CarSelectedIndex = 0;
+        SelectedWeaponIndex = 0;
         SoundEffectsHelper.Instance.ButtonClickSoundEffect();
 
         CounterForWeapon = 0;
@@ -970,7 +970,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
     public void SWeapon2Active()
     {
         LockText.gameObject.SetActive(false);
-        CarSelectedIndex = 1;
+        SelectedWeaponIndex = 1;
 
         if (PlayerPrefs.GetInt("Level3Completed") != 1)
         {
@@ -1013,7 +1013,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
     public void SWeapon3Active()
     {
         LockText.gameObject.SetActive(false);
-        CarSelectedIndex = 2;
+        SelectedWeaponIndex = 2;
 
         if (PlayerPrefs.GetInt("Level6Completed") != 1)
         {
@@ -1057,7 +1057,7 @@ public class Button_Which_Show_Weapon_OneByOne : MonoBehaviour
     public void SWeapon4Active()
     {
         LockText.gameObject.SetActive(false);
-        CarSelectedIndex = 3;
+        SelectedWeaponIndex = 3;
 
         if (PlayerPrefs.GetInt("Level9Completed") != 1)
         {
